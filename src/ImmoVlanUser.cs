@@ -1,0 +1,11 @@
+namespace Obsalin
+{
+	public class ImmoVlanUser
+	{
+		public ImmoVlanUser data
+		{
+			get;
+			set;
+		}
+	}
+}
