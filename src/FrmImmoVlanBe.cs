@@ -62,6 +62,8 @@ public partial class FrmImmoVlanBe : FrmWithCallBack
         timerSaveSetting.Enabled = false;
         timerSaveToDb.Enabled = false;
         Session.LastUpdate = DateTime.Now;
+        SaveToLists();
+        BtnContinue.Visible = Session.Targets.Count > 0;
         SaveSession(false);
     }
 

@@ -2,7 +2,7 @@ namespace Obsalin
 {
 	public class ImmoVlanUser
 	{
-		public ImmoVlanUser data
+		public ImmoVlanUserData data
 		{
 			get;
 			set;
