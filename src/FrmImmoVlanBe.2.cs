@@ -69,7 +69,7 @@ namespace Obsalin
 					step = 5;
 					timerSaveSetting.Enabled = true;
 					timerSaveToDb.Enabled = true;
-					Session.LastUpdate = DateTime.Now;
+					Session.LastUpdate = DateTime.UtcNow;
 					SaveSession(false);
 					step = 6;
 					await Browser.InitDriver("");
@@ -78,6 +78,7 @@ namespace Obsalin
 			catch (Exception ex)
 			{
 				AddLog(string.Format(BaseConfig<CT>.Current.KodeError, step, ex.Message), "Error", true);
+				StopProcess();
 			}
 		}
 	}

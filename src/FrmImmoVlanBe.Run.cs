@@ -74,7 +74,7 @@ public partial class FrmImmoVlanBe
 
     void SaveSession(bool updateTime)
     {
-        if (updateTime) Session.LastUpdate = DateTime.Now;
+        if (updateTime) Session.LastUpdate = DateTime.UtcNow;
         Directory.CreateDirectory(Path.GetDirectoryName(SessionFile));
         File.WriteAllText(SessionFile, JsonConvert.SerializeObject(Session));
     }

@@ -61,7 +61,7 @@ public partial class FrmImmoVlanBe : FrmWithCallBack
         BtnExportToExcel.Visible = Result.Datas.Count > 0;
         timerSaveSetting.Enabled = false;
         timerSaveToDb.Enabled = false;
-        Session.LastUpdate = DateTime.Now;
+        Session.LastUpdate = DateTime.UtcNow;
         SaveToLists();
         BtnContinue.Visible = Session.Targets.Count > 0;
         SaveSession(false);

@@ -114,11 +114,13 @@ namespace Obsalin
                 Session.Cfg.IntervalDetailMin = Convert.ToInt32(IntervalDetailMin.Text);
                 Session.Cfg.IntervalDetailMax = Convert.ToInt32(IntervalDetailMax.Text);
                 Session.Cfg.FilterUrls = FilterUrls.Text;
-                Session.LastUpdate = DateTime.Now;
+                Session.LastUpdate = DateTime.UtcNow;
             }
             catch (Exception ex)
             {
                 App.Debug(string.Format("category=>SaveFrmCfg=>{0}=>{1}", log, ex.Message), "⎻⎜⎔⎝");
+                ShowWarningDialog(ex.Message, false);
+                DialogResult = DialogResult.None;
             }
         }
 

@@ -98,7 +98,7 @@ namespace Tests
         }
 
         [Fact]
-        public void StartWithNoListCheckedWarnsAndStartsNothing()
+        public void StartWithNoListCheckedOrABadLimitStartsNothingAndStaysReady()
         {
             var form = Load().FrmPlugin;
             string warning = null;
@@ -112,6 +112,14 @@ namespace Tests
                 UIForm.DialogShown = null;
             }
             Assert.Equal(CT.Current.SelectListBeforeStart, warning);
+            Assert.Equal(0, ((FrmMenu)form.FrmMenu).Started);
+            Assert.True(Find<Button>(form, "BtnProses").Enabled);
+
+            // A limit that is no number fails the start's step: the error is logged and Start can be pressed again.
+            Find<TreeView>(form, "SaveToList").Nodes[account.Id].Checked = true;
+            Find<UITextBox>(form, "LimitResults").Text = "ten";
+            Find<Button>(form, "BtnProses").PerformClick();
+            Assert.Contains(form.Session.Logs, l => l.Type == "Error");
             Assert.Equal(0, ((FrmMenu)form.FrmMenu).Started);
             Assert.True(Find<Button>(form, "BtnProses").Enabled);
         }
@@ -180,10 +188,15 @@ namespace Tests
                 Assert.Equal(("", "1", "5", ""), (Find<UITextBox>(form, "Username").Text, Find<UITextBox>(form, "IntervalListMin").Text,
                     Find<UITextBox>(form, "IntervalListMax").Text, Find<UITextBox>(form, "FilterUrls").Text));
 
-                // An empty interval fails the conversion: what comes before it is kept, the rest stays as it was.
+                // An empty interval fails the conversion: a warning shows and the dialog stays open to mend it.
+                string warning = null;
+                UIForm.DialogShown = message => warning = message;
                 Find<UITextBox>(form, "Username").Text = "other";
                 Find<UITextBox>(form, "IntervalListMin").Text = "";
                 Find<Button>(form, "btnOK").PerformClick();
+                UIForm.DialogShown = null;
+                Assert.NotNull(warning);
+                Assert.Equal(DialogResult.None, form.DialogResult);
                 Assert.Equal(("other", 2, 7), (cfg.Username, cfg.IntervalListMin, cfg.IntervalListMax));
             }
         }
