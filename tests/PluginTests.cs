@@ -37,6 +37,22 @@ namespace Tests
             return (T)form.Controls.Find(name, true).Single();
         }
 
+        /// <summary>Clicks the button and gives back the warning that it shows, or null, instead of showing it.</summary>
+        static string WarningOnClick(Button button)
+        {
+            string warning = null;
+            UIForm.DialogShown = message => warning = message;
+            try
+            {
+                button.PerformClick();
+            }
+            finally
+            {
+                UIForm.DialogShown = null;
+            }
+            return warning;
+        }
+
         /// <summary>Loads and starts the plug-in as the host does, its frame shown.</summary>
         AppPlugin Load()
         {
@@ -101,17 +117,7 @@ namespace Tests
         public void StartWithNoListCheckedOrABadLimitStartsNothingAndStaysReady()
         {
             var form = Load().FrmPlugin;
-            string warning = null;
-            UIForm.DialogShown = message => warning = message;
-            try
-            {
-                Find<Button>(form, "BtnProses").PerformClick();
-            }
-            finally
-            {
-                UIForm.DialogShown = null;
-            }
-            Assert.Equal(CT.Current.SelectListBeforeStart, warning);
+            Assert.Equal(CT.Current.SelectListBeforeStart, WarningOnClick(Find<Button>(form, "BtnProses")));
             Assert.Equal(0, ((FrmMenu)form.FrmMenu).Started);
             Assert.True(Find<Button>(form, "BtnProses").Enabled);
 
@@ -189,13 +195,9 @@ namespace Tests
                     Find<UITextBox>(form, "IntervalListMax").Text, Find<UITextBox>(form, "FilterUrls").Text));
 
                 // An empty interval fails the conversion: a warning shows and the dialog stays open to mend it.
-                string warning = null;
-                UIForm.DialogShown = message => warning = message;
                 Find<UITextBox>(form, "Username").Text = "other";
                 Find<UITextBox>(form, "IntervalListMin").Text = "";
-                Find<Button>(form, "btnOK").PerformClick();
-                UIForm.DialogShown = null;
-                Assert.NotNull(warning);
+                Assert.NotNull(WarningOnClick(Find<Button>(form, "btnOK")));
                 Assert.Equal(DialogResult.None, form.DialogResult);
                 Assert.Equal(("other", 2, 7), (cfg.Username, cfg.IntervalListMin, cfg.IntervalListMax));
             }
