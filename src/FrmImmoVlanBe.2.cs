@@ -1,12 +1,5 @@
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
-using Sunny.UI;
 using System;
-using System.ComponentModel;
-using System.Data;
-using System.Drawing.Imaging;
 using System.Linq;
-using System.Net.NetworkInformation;
 using System.Windows.Forms;
 
 namespace Obsalin

@@ -1,5 +1,4 @@
 using Microsoft.Web.WebView2.Core;
-using Sunny.UI;
 using System;
 
 namespace Obsalin;

@@ -1,8 +1,6 @@
 using Sunny.UI;
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.Linq;
 using System.Windows.Forms;
 namespace Obsalin
 {

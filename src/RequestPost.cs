@@ -1,11 +1,3 @@
-using AngleSharp.Dom;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
-using Sunny.UI;
-using System.Drawing.Imaging;
-using System.Net.NetworkInformation;
-using System.Windows.Forms;
-
 namespace Obsalin
 {
 	public class RequestPost
