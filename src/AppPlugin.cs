@@ -8,9 +8,9 @@ namespace Obsalin
 		{
 			Account = account;
 			// Passed as dynamic, so the form constructors are bound at run time.
-			dynamic frmMenu2 = frmMenu;
-			FrmPlugin = new FrmImmoVlanBe(account, frmMenu2);
-			FrmTemplate = new FrmTemplate(account, frmMenu2, FrmPlugin);
+			dynamic menu = frmMenu;
+			FrmPlugin = new FrmImmoVlanBe(account, menu);
+			FrmTemplate = new FrmTemplate(account, menu, FrmPlugin);
 		}
 
 		public string Name()

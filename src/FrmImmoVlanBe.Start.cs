@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Windows.Forms;
 
 namespace Obsalin
 {
@@ -28,7 +27,7 @@ namespace Obsalin
 					step = 4;
 					Session.LastProcess = "";
 					AddLog(BaseConfig<CT>.Current.Starting, "", true);
-					((dynamic)base.FrmMenu).Start(Account, "");
+					((dynamic)FrmMenu).Start(Account, "");
 					Log.ClearData();
 					Result.ClearData();
 					Session.Targets.Clear();
@@ -39,8 +38,8 @@ namespace Obsalin
 					Session.SearchKeyword = "";
 					Session.Category = Category.Text;
 					Session.TargetLimit = Convert.ToInt32(LimitResults.Text);
-					Session.ListIds = SaveToList.Nodes.Descendants().Where((TreeNode n) => n.Checked).Select((TreeNode n) => n.Name).ToList<string>();
-					Session.ListIdsStr = SaveToList.Nodes.Descendants().Where((TreeNode n) => n.Checked).Select((TreeNode n) => n.Text).ToList<string>();
+					Session.ListIds = SaveToList.Nodes.Descendants().Where(n => n.Checked).Select(n => n.Name).ToList();
+					Session.ListIdsStr = SaveToList.Nodes.Descendants().Where(n => n.Checked).Select(n => n.Text).ToList();
 					Session.IsDebug = IsDebug.Checked;
 					Category.Enabled = false;
 					LimitResults.Enabled = false;
@@ -50,7 +49,7 @@ namespace Obsalin
 					BtnOtherOptions.Enabled = false;
 					BtnActions.Enabled = false;
 					Progres.Visible = false;
-					BtnExportToExcel.Visible = (Result.Datas.Count > 0);
+					BtnExportToExcel.Visible = Result.Datas.Count > 0;
 					Session.Page = 1;
 					Session.ScrollKe = 1;
 					Session.IsProcessing = true;
