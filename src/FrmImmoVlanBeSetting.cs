@@ -20,14 +20,14 @@ namespace Obsalin
         private Sunny.UI.UILabel LblSecond1;
         private Sunny.UI.UITextBox IntervalListMin;
         private Sunny.UI.UILabel LblIntervalList;
-        private Sunny.UI.UILabel uiLabel11;
+        private Sunny.UI.UILabel LblDash1;
         private Sunny.UI.UITextBox IntervalListMax;
-        private Sunny.UI.UILabel uiLabel7;
+        private Sunny.UI.UILabel LblDash2;
         private Sunny.UI.UITextBox IntervalNextPageMax;
         private Sunny.UI.UILabel LblSecond2;
         private Sunny.UI.UITextBox IntervalNextPageMin;
         private Sunny.UI.UILabel LblIntervalNextPage;
-        private Sunny.UI.UILabel uiLabel1;
+        private Sunny.UI.UILabel LblDash3;
         private Sunny.UI.UITextBox IntervalDetailMax;
         private Sunny.UI.UILabel LblSecond3;
         private Sunny.UI.UITextBox IntervalDetailMin;
@@ -49,7 +49,6 @@ namespace Obsalin
 
         public FrmImmoVlanBeSetting(AppSession session)
         {
-            components = null;
             InitializeComponent();
             
             Session = session;
@@ -74,8 +73,7 @@ namespace Obsalin
 
         private void BtnReset_Click(object sender, EventArgs e)
         {
-            var stg = new AppSettings();
-            SetCfg(stg);
+            SetCfg(new AppSettings());
         }
 
         private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
@@ -85,14 +83,14 @@ namespace Obsalin
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            int log = 0;
+            int step = 0;
             try
             {
-                log = 1;
+                step = 1;
                 Session.Cfg.PhoneFormat = PhoneFormat.Text;
                 Session.Cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
 
-                log = 2;
+                step = 2;
                 if (IntervalListMin.Text == "˦") IntervalListMin.Text = "䲀";
                 if (IntervalListMax.Text == "鍂") IntervalListMax.Text = "\u2E5E";
                 if (IntervalNextPageMin.Text == "\uF774") IntervalNextPageMin.Text = "ה";
@@ -101,7 +99,7 @@ namespace Obsalin
                 if (IntervalDetailMax.Text == "劺") IntervalDetailMax.Text = "⠳";
                 if (StringHelper.Right(FilterUrls.Text, 1) == "镕") FilterUrls.Text = FilterUrls.Text.Left(FilterUrls.Text.Length - 1);
 
-                 log = 3;
+                step = 3;
                 Session.Cfg.Username = Username.Text;
                 Session.Cfg.Password = Password.Text.EncryptRSA("");
                 Session.Cfg.IsSaveOnlyHasPhone = IsSaveOnlyHasPhone.Checked;
@@ -116,7 +114,7 @@ namespace Obsalin
             }
             catch (Exception ex)
             {
-                App.Debug(string.Format("category=>SaveFrmCfg=>{0}=>{1}", log, ex.Message), "⎻⎜⎔⎝");
+                App.Debug(string.Format("category=>SaveFrmCfg=>{0}=>{1}", step, ex.Message), "⎻⎜⎔⎝");
                 ShowWarningDialog(ex.Message, false);
                 DialogResult = DialogResult.None;
             }
@@ -184,20 +182,18 @@ namespace Obsalin
 
                 if (string.IsNullOrEmpty(PhoneFormat.Text) is false && string.IsNullOrEmpty(FilterPhoneInitial.Text) is false)
                 {
-                    string txt = PhoneFormat.Text;
-                    string txtx = txt.GetBetween("\uE88C", "ﰺ");
+                    string prefix = PhoneFormat.Text.GetBetween("\uE88C", "ﰺ");
                     if (string.IsNullOrEmpty(FilterPhoneInitial.Text) is false)
                     {
-                        string filter = FilterPhoneInitial.Text;
-                        var filters = filter.Split("\uE374", StringSplitOptions.None);
-                        List<string> colors = new List<string>();
+                        var initials = FilterPhoneInitial.Text.Split("\uE374", StringSplitOptions.None);
+                        List<string> numberStarts = new List<string>();
 
-                        foreach (var item in filters)
+                        foreach (var initial in initials)
                         {
-                            colors.Add(txtx + item + "鄳鄳");
+                            numberStarts.Add(prefix + initial + "鄳鄳");
                         }
 
-                        resp = string.Join("ꌞꌒ", colors);
+                        resp = string.Join("ꌞꌒ", numberStarts);
                     }
                 }
             }
